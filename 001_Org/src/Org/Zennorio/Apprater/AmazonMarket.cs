@@ -1,0 +1,86 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+using Android.Net;
+using Android.Content;
+
+namespace Org.Zennorio.Apprater {
+
+	[global::Android.Runtime.RegisterAttribute ("org/zennorio/apprater/AmazonMarket", DoNotGenerateAcw=true)]
+	public partial class AmazonMarket : global::Java.Lang.Object, Org.Zennorio.Apprater.IMarket {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				// The class reference is looked up on first use and cached in java_class_handle
+				// for later calls.
+				return JNIEnv.FindClass ("org/zennorio/apprater/AmazonMarket", ref java_class_handle);
+			}
+		}
+
+		protected AmazonMarket (IntPtr javaReference, JniHandleOwnership transfer)
+			: base (javaReference, transfer)
+		{
+		}
+
+		static IntPtr id_ctor;
+		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
+		public unsafe AmazonMarket ()
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// A handle set during base construction means the Java peer already exists, so a
+			// second one must not be made.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				// A managed subclass needs its own Java peer type, so creation goes by the runtime
+				// type instead of the cached constructor ID.
+				if (GetType () != typeof (AmazonMarket)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V", new JValue[]{}), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "()V", new JValue[]{});
+					return;
+				}
+
+				// The constructor ID is resolved once and reused; until then it is zero.
+				if (id_ctor == IntPtr.Zero)
+					id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override Type ThresholdType {
+			get { return typeof (AmazonMarket); }
+		}
+
+		static Delegate cb_getMarketURI_Landroid_content_Context_;
+#pragma warning disable 0169
+		static Delegate GetGetMarketURI_Landroid_content_Context_Handler ()
+		{
+			if (cb_getMarketURI_Landroid_content_Context_ == null)
+				cb_getMarketURI_Landroid_content_Context_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, IntPtr>) n_GetMarketURI_Landroid_content_Context_);
+			return cb_getMarketURI_Landroid_content_Context_;
+		}
+
+		/// <summary>
+		/// Called from Java; the Context reference is borrowed, so ownership is not taken, and the
+		/// returned Uri is handed back as a new local reference.
+		/// </summary>
+		static IntPtr n_GetMarketURI_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			Org.Zennorio.Apprater.AmazonMarket __this = global::Java.Lang.Object.GetObject<Org.Zennorio.Apprater.AmazonMarket> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			Android.Content.Context p0 = global::Java.Lang.Object.GetObject<Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
+			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetMarketURI (p0));
+			return __ret;
+		}
+#pragma warning restore 0169
+		static IntPtr id_getMarketURI_Landroid_content_Context_;
+	}
+}

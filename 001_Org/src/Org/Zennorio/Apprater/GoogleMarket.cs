@@ -82,5 +82,22 @@ namespace Org.Zennorio.Apprater {
 		}
 #pragma warning restore 0169
 		static IntPtr id_getMarketURI_Landroid_content_Context_;
+
+		[global::Android.Runtime.RegisterAttribute ("getMarketURI", "(Landroid/content/Context;)Landroid/net/Uri;", "GetGetMarketURI_Landroid_content_Context_Handler")]
+		public virtual unsafe global::Android.Net.Uri GetMarketURI (global::Android.Content.Context p0)
+		{
+			if (id_getMarketURI_Landroid_content_Context_ == IntPtr.Zero)
+				id_getMarketURI_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getMarketURI", "(Landroid/content/Context;)Landroid/net/Uri;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallObjectMethod  (Handle, id_getMarketURI_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMarketURI", "(Landroid/content/Context;)Landroid/net/Uri;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	}
 }

@@ -88,9 +88,22 @@ namespace Org.Zennorio.Apprater {
 		}
 #pragma warning restore 0169
 		/// <summary>
-		/// Per instance, unlike the other classes' static IDs; declared but not used in this class.
+		/// Per instance, unlike the other classes' static IDs.
 		/// </summary>
 		IntPtr id_getMarketURI_Landroid_content_Context_;
+
+		[global::Android.Runtime.RegisterAttribute ("getMarketURI", "(Landroid/content/Context;)Landroid/net/Uri;", "GetGetMarketURI_Landroid_content_Context_Handler")]
+		public unsafe global::Android.Net.Uri GetMarketURI (global::Android.Content.Context p0)
+		{
+			if (id_getMarketURI_Landroid_content_Context_ == IntPtr.Zero)
+				id_getMarketURI_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "getMarketURI", "(Landroid/content/Context;)Landroid/net/Uri;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getMarketURI_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='org.zennorio.apprater']/interface[@name='Market']"

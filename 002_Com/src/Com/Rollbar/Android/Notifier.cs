@@ -50,6 +50,37 @@ namespace Com.Rollbar.Android {
 		{
 		}
 
+		[Register (".ctor", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V", "")]
+		public unsafe Notifier (global::Android.Content.Context p0, string p1, string p2, bool p3)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				if (GetType () != typeof (Notifier)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V", __args);
+					return;
+				}
+
+				if (id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z == IntPtr.Zero)
+					id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		/// <summary>
 		/// The handle is passed by ref, so FindClass resolves the class once and reuses the cached
 		/// handle after that.
@@ -107,6 +138,24 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("postItems", "(Lorg/json/JSONArray;Ljava/io/File;)V", "GetPostItems_Lorg_json_JSONArray_Ljava_io_File_Handler")]
+		public virtual unsafe void PostItems (global::Org.Json.JSONArray p0, global::Java.IO.File p1)
+		{
+			if (id_postItems_Lorg_json_JSONArray_Ljava_io_File_ == IntPtr.Zero)
+				id_postItems_Lorg_json_JSONArray_Ljava_io_File_ = JNIEnv.GetMethodID (class_ref, "postItems", "(Lorg/json/JSONArray;Ljava/io/File;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_postItems_Lorg_json_JSONArray_Ljava_io_File_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "postItems", "(Lorg/json/JSONArray;Ljava/io/File;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetReportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_Handler ()
@@ -130,6 +179,29 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("reportException", "(Ljava/lang/Throwable;Ljava/lang/String;Ljava/lang/String;)V", "GetReportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void ReportException (global::Java.Lang.Throwable p0, string p1, string p2)
+		{
+			if (id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "reportException", "(Ljava/lang/Throwable;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reportException", "(Ljava/lang/Throwable;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		static Delegate cb_reportMessage_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetReportMessage_Ljava_lang_String_Ljava_lang_String_Handler ()
@@ -147,6 +219,28 @@ namespace Com.Rollbar.Android {
 			__this.ReportMessage (p0, p1);
 		}
 #pragma warning restore 0169
+
+		[Register ("reportMessage", "(Ljava/lang/String;Ljava/lang/String;)V", "GetReportMessage_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void ReportMessage (string p0, string p1)
+		{
+			if (id_reportMessage_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportMessage_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_reportMessage_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static Delegate cb_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_;
 #pragma warning disable 0169
@@ -169,6 +263,31 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("reportMessage", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;)V", "GetReportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_Handler")]
+		public virtual unsafe void ReportMessage (string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2)
+		{
+			if (id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_ == IntPtr.Zero)
+				id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		static Delegate cb_setDefaultCaughtExceptionLevel_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetSetDefaultCaughtExceptionLevel_Ljava_lang_String_Handler ()
@@ -186,6 +305,25 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("setDefaultCaughtExceptionLevel", "(Ljava/lang/String;)V", "GetSetDefaultCaughtExceptionLevel_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetDefaultCaughtExceptionLevel (string p0)
+		{
+			if (id_setDefaultCaughtExceptionLevel_Ljava_lang_String_ == IntPtr.Zero)
+				id_setDefaultCaughtExceptionLevel_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDefaultCaughtExceptionLevel", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setDefaultCaughtExceptionLevel_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDefaultCaughtExceptionLevel", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate cb_setEndpoint_Ljava_lang_String_;
 #pragma warning disable 0169
 		static Delegate GetSetEndpoint_Ljava_lang_String_Handler ()
@@ -202,6 +340,25 @@ namespace Com.Rollbar.Android {
 			__this.SetEndpoint (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("setEndpoint", "(Ljava/lang/String;)V", "GetSetEndpoint_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetEndpoint (string p0)
+		{
+			if (id_setEndpoint_Ljava_lang_String_ == IntPtr.Zero)
+				id_setEndpoint_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setEndpoint", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setEndpoint_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEndpoint", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		static Delegate cb_setIncludeLogcat_Z;
 #pragma warning disable 0169
@@ -221,6 +378,23 @@ namespace Com.Rollbar.Android {
 			__this.SetIncludeLogcat (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("setIncludeLogcat", "(Z)V", "GetSetIncludeLogcat_ZHandler")]
+		public virtual unsafe void SetIncludeLogcat (bool p0)
+		{
+			if (id_setIncludeLogcat_Z == IntPtr.Zero)
+				id_setIncludeLogcat_Z = JNIEnv.GetMethodID (class_ref, "setIncludeLogcat", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setIncludeLogcat_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setIncludeLogcat", "(Z)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -245,6 +419,31 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("setPersonData", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "GetSetPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetPersonData (string p0, string p1, string p2)
+		{
+			if (id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setPersonData", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPersonData", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		static Delegate cb_setPersonData_Lorg_json_JSONObject_;
 #pragma warning disable 0169
 		static Delegate GetSetPersonData_Lorg_json_JSONObject_Handler ()
@@ -262,6 +461,23 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("setPersonData", "(Lorg/json/JSONObject;)V", "GetSetPersonData_Lorg_json_JSONObject_Handler")]
+		public virtual unsafe void SetPersonData (global::Org.Json.JSONObject p0)
+		{
+			if (id_setPersonData_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_setPersonData_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "setPersonData", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setPersonData_Lorg_json_JSONObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setPersonData", "(Lorg/json/JSONObject;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_setReportUncaughtExceptions_Z;
 #pragma warning disable 0169
 		static Delegate GetSetReportUncaughtExceptions_ZHandler ()
@@ -278,6 +494,23 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("setReportUncaughtExceptions", "(Z)V", "GetSetReportUncaughtExceptions_ZHandler")]
+		public virtual unsafe void SetReportUncaughtExceptions (bool p0)
+		{
+			if (id_setReportUncaughtExceptions_Z == IntPtr.Zero)
+				id_setReportUncaughtExceptions_Z = JNIEnv.GetMethodID (class_ref, "setReportUncaughtExceptions", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setReportUncaughtExceptions_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setReportUncaughtExceptions", "(Z)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_setSendOnUncaughtException_Z;
 #pragma warning disable 0169
 		static Delegate GetSetSendOnUncaughtException_ZHandler ()
@@ -293,6 +526,23 @@ namespace Com.Rollbar.Android {
 			__this.SetSendOnUncaughtException (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("setSendOnUncaughtException", "(Z)V", "GetSetSendOnUncaughtException_ZHandler")]
+		public virtual unsafe void SetSendOnUncaughtException (bool p0)
+		{
+			if (id_setSendOnUncaughtException_Z == IntPtr.Zero)
+				id_setSendOnUncaughtException_Z = JNIEnv.GetMethodID (class_ref, "setSendOnUncaughtException", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSendOnUncaughtException_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSendOnUncaughtException", "(Z)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setUncaughtExceptionLevel_Ljava_lang_String_;
 #pragma warning disable 0169
@@ -311,6 +561,25 @@ namespace Com.Rollbar.Android {
 		}
 #pragma warning restore 0169
 
+		[Register ("setUncaughtExceptionLevel", "(Ljava/lang/String;)V", "GetSetUncaughtExceptionLevel_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetUncaughtExceptionLevel (string p0)
+		{
+			if (id_setUncaughtExceptionLevel_Ljava_lang_String_ == IntPtr.Zero)
+				id_setUncaughtExceptionLevel_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setUncaughtExceptionLevel", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setUncaughtExceptionLevel_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUncaughtExceptionLevel", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		static Delegate cb_uncaughtException_Ljava_lang_Throwable_;
 #pragma warning disable 0169
 		static Delegate GetUncaughtException_Ljava_lang_Throwable_Handler ()
@@ -327,6 +596,23 @@ namespace Com.Rollbar.Android {
 			__this.UncaughtException (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("uncaughtException", "(Ljava/lang/Throwable;)V", "GetUncaughtException_Ljava_lang_Throwable_Handler")]
+		public virtual unsafe void UncaughtException (global::Java.Lang.Throwable p0)
+		{
+			if (id_uncaughtException_Ljava_lang_Throwable_ == IntPtr.Zero)
+				id_uncaughtException_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "uncaughtException", "(Ljava/lang/Throwable;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_uncaughtException_Ljava_lang_Throwable_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uncaughtException", "(Ljava/lang/Throwable;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_writeItems_Lorg_json_JSONArray_;
 #pragma warning disable 0169
@@ -351,6 +637,23 @@ namespace Com.Rollbar.Android {
 			return __ret;
 		}
 #pragma warning restore 0169
+
+		[Register ("writeItems", "(Lorg/json/JSONArray;)Ljava/io/File;", "GetWriteItems_Lorg_json_JSONArray_Handler")]
+		public virtual unsafe global::Java.IO.File WriteItems (global::Org.Json.JSONArray p0)
+		{
+			if (id_writeItems_Lorg_json_JSONArray_ == IntPtr.Zero)
+				id_writeItems_Lorg_json_JSONArray_ = JNIEnv.GetMethodID (class_ref, "writeItems", "(Lorg/json/JSONArray;)Ljava/io/File;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.IO.File> (JNIEnv.CallObjectMethod  (Handle, id_writeItems_Lorg_json_JSONArray_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.IO.File> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "writeItems", "(Lorg/json/JSONArray;)Ljava/io/File;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 	}
 }

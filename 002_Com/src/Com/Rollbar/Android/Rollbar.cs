@@ -102,5 +102,264 @@ namespace Com.Rollbar.Android {
 			} finally {
 			}
 		}
+
+		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void Init (global::Android.Content.Context p0, string p1, string p2)
+		{
+			if (id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		[Register ("init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V", "")]
+		public static unsafe void Init (global::Android.Content.Context p0, string p1, string p2, bool p3)
+		{
+			if (id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z == IntPtr.Zero)
+				id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;Z)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_init_Landroid_content_Context_Ljava_lang_String_Ljava_lang_String_Z, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		[Register ("reportException", "(Ljava/lang/Throwable;)V", "")]
+		public static unsafe void ReportException (global::Java.Lang.Throwable p0)
+		{
+			if (id_reportException_Ljava_lang_Throwable_ == IntPtr.Zero)
+				id_reportException_Ljava_lang_Throwable_ = JNIEnv.GetStaticMethodID (class_ref, "reportException", "(Ljava/lang/Throwable;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportException_Ljava_lang_Throwable_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("reportException", "(Ljava/lang/Throwable;Ljava/lang/String;)V", "")]
+		public static unsafe void ReportException (global::Java.Lang.Throwable p0, string p1)
+		{
+			if (id_reportException_Ljava_lang_Throwable_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportException_Ljava_lang_Throwable_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "reportException", "(Ljava/lang/Throwable;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportException_Ljava_lang_Throwable_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("reportException", "(Ljava/lang/Throwable;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void ReportException (global::Java.Lang.Throwable p0, string p1, string p2)
+		{
+			if (id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "reportException", "(Ljava/lang/Throwable;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportException_Ljava_lang_Throwable_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		[Register ("reportMessage", "(Ljava/lang/String;)V", "")]
+		public static unsafe void ReportMessage (string p0)
+		{
+			if (id_reportMessage_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportMessage_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "reportMessage", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportMessage_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("reportMessage", "(Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void ReportMessage (string p0, string p1)
+		{
+			if (id_reportMessage_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_reportMessage_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportMessage_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("reportMessage", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;)V", "")]
+		public static unsafe void ReportMessage (string p0, string p1, global::System.Collections.Generic.IDictionary<string, string> p2)
+		{
+			if (id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_ == IntPtr.Zero)
+				id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_ = JNIEnv.GetStaticMethodID (class_ref, "reportMessage", "(Ljava/lang/String;Ljava/lang/String;Ljava/util/Map;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JavaDictionary<string, string>.ToLocalJniHandle (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_reportMessage_Ljava_lang_String_Ljava_lang_String_Ljava_util_Map_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		[Register ("setDefaultCaughtExceptionLevel", "(Ljava/lang/String;)V", "")]
+		public static unsafe void SetDefaultCaughtExceptionLevel (string p0)
+		{
+			if (id_setDefaultCaughtExceptionLevel_Ljava_lang_String_ == IntPtr.Zero)
+				id_setDefaultCaughtExceptionLevel_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setDefaultCaughtExceptionLevel", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setDefaultCaughtExceptionLevel_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setEndpoint", "(Ljava/lang/String;)V", "")]
+		public static unsafe void SetEndpoint (string p0)
+		{
+			if (id_setEndpoint_Ljava_lang_String_ == IntPtr.Zero)
+				id_setEndpoint_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setEndpoint", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setEndpoint_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setIncludeLogcat", "(Z)V", "")]
+		public static unsafe void SetIncludeLogcat (bool p0)
+		{
+			if (id_setIncludeLogcat_Z == IntPtr.Zero)
+				id_setIncludeLogcat_Z = JNIEnv.GetStaticMethodID (class_ref, "setIncludeLogcat", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setIncludeLogcat_Z, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setPersonData", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void SetPersonData (string p0, string p1, string p2)
+		{
+			if (id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setPersonData", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setPersonData_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
+		[Register ("setPersonData", "(Lorg/json/JSONObject;)V", "")]
+		public static unsafe void SetPersonData (global::Org.Json.JSONObject p0)
+		{
+			if (id_setPersonData_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_setPersonData_Lorg_json_JSONObject_ = JNIEnv.GetStaticMethodID (class_ref, "setPersonData", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setPersonData_Lorg_json_JSONObject_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setReportUncaughtExceptions", "(Z)V", "")]
+		public static unsafe void SetReportUncaughtExceptions (bool p0)
+		{
+			if (id_setReportUncaughtExceptions_Z == IntPtr.Zero)
+				id_setReportUncaughtExceptions_Z = JNIEnv.GetStaticMethodID (class_ref, "setReportUncaughtExceptions", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setReportUncaughtExceptions_Z, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setSendOnUncaughtException", "(Z)V", "")]
+		public static unsafe void SetSendOnUncaughtException (bool p0)
+		{
+			if (id_setSendOnUncaughtException_Z == IntPtr.Zero)
+				id_setSendOnUncaughtException_Z = JNIEnv.GetStaticMethodID (class_ref, "setSendOnUncaughtException", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setSendOnUncaughtException_Z, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setUncaughtExceptionLevel", "(Ljava/lang/String;)V", "")]
+		public static unsafe void SetUncaughtExceptionLevel (string p0)
+		{
+			if (id_setUncaughtExceptionLevel_Ljava_lang_String_ == IntPtr.Zero)
+				id_setUncaughtExceptionLevel_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "setUncaughtExceptionLevel", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setUncaughtExceptionLevel_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 }

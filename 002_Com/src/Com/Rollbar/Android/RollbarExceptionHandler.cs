@@ -61,5 +61,36 @@ namespace Com.Rollbar.Android {
 			__this.UncaughtException (t, e);
 		}
 #pragma warning restore 0169
+
+		[Register ("uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V", "GetUncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_Handler")]
+		public virtual unsafe void UncaughtException (global::Java.Lang.Thread t, global::Java.Lang.Throwable e)
+		{
+			if (id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_ == IntPtr.Zero)
+				id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_ = JNIEnv.GetMethodID (class_ref, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (t);
+				__args [1] = new JValue (e);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_uncaughtException_Ljava_lang_Thread_Ljava_lang_Throwable_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V"), __args);
+			} finally {
+			}
+		}
+
+		[Register ("register", "(Lcom/rollbar/android/Notifier;)V", "")]
+		public static unsafe void Register (global::Com.Rollbar.Android.Notifier p0)
+		{
+			if (id_register_Lcom_rollbar_android_Notifier_ == IntPtr.Zero)
+				id_register_Lcom_rollbar_android_Notifier_ = JNIEnv.GetStaticMethodID (class_ref, "register", "(Lcom/rollbar/android/Notifier;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_register_Lcom_rollbar_android_Notifier_, __args);
+			} finally {
+			}
+		}
 	}
 }

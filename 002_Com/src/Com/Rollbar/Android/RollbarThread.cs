@@ -24,6 +24,30 @@ namespace Com.Rollbar.Android {
 		{
 		}
 
+		[Register (".ctor", "(Lcom/rollbar/android/Notifier;)V", "")]
+		public unsafe RollbarThread (global::Com.Rollbar.Android.Notifier p0)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () != typeof (RollbarThread)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Lcom/rollbar/android/Notifier;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Lcom/rollbar/android/Notifier;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Lcom_rollbar_android_Notifier_ == IntPtr.Zero)
+					id_ctor_Lcom_rollbar_android_Notifier_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lcom/rollbar/android/Notifier;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Lcom_rollbar_android_Notifier_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Lcom_rollbar_android_Notifier_, __args);
+			} finally {
+			}
+		}
+
 		internal static IntPtr class_ref {
 			get {
 				return JNIEnv.FindClass ("com/rollbar/android/RollbarThread", ref java_class_handle);
@@ -61,5 +85,22 @@ namespace Com.Rollbar.Android {
 			__this.QueueItem (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("queueItem", "(Lorg/json/JSONObject;)V", "GetQueueItem_Lorg_json_JSONObject_Handler")]
+		public virtual unsafe void QueueItem (global::Org.Json.JSONObject p0)
+		{
+			if (id_queueItem_Lorg_json_JSONObject_ == IntPtr.Zero)
+				id_queueItem_Lorg_json_JSONObject_ = JNIEnv.GetMethodID (class_ref, "queueItem", "(Lorg/json/JSONObject;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_queueItem_Lorg_json_JSONObject_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "queueItem", "(Lorg/json/JSONObject;)V"), __args);
+			} finally {
+			}
+		}
 	}
 }

@@ -35,6 +35,34 @@ namespace Com.Rollbar.Android.Http
 		/// </summary>
 		protected HttpRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		[Register (".ctor", "(Ljava/net/URL;Ljava/lang/String;Lcom/rollbar/android/http/HttpResponseHandler;)V", "")]
+		public unsafe HttpRequest (global::Java.Net.URL p0, string p1, global::Com.Rollbar.Android.Http.IHttpResponseHandler p2)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (p2);
+				if (GetType () != typeof (HttpRequest)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Ljava/net/URL;Ljava/lang/String;Lcom/rollbar/android/http/HttpResponseHandler;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Ljava/net/URL;Ljava/lang/String;Lcom/rollbar/android/http/HttpResponseHandler;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_net_URL_Ljava_lang_String_Lcom_rollbar_android_http_HttpResponseHandler_ == IntPtr.Zero)
+					id_ctor_Ljava_net_URL_Ljava_lang_String_Lcom_rollbar_android_http_HttpResponseHandler_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/net/URL;Ljava/lang/String;Lcom/rollbar/android/http/HttpResponseHandler;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_net_URL_Ljava_lang_String_Lcom_rollbar_android_http_HttpResponseHandler_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_net_URL_Ljava_lang_String_Lcom_rollbar_android_http_HttpResponseHandler_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 		static IntPtr id_ctor_Ljava_net_URL_Ljava_lang_String_Lcom_rollbar_android_http_HttpResponseHandler_;
 		static Delegate cb_getAttemptNumber;
 		static IntPtr id_getAttemptNumber;
@@ -181,6 +209,66 @@ namespace Com.Rollbar.Android.Http
 		}
 #pragma warning restore 0169
 
+		[Register ("setBody", "(Ljava/lang/String;)V", "GetSetBody_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetBody (string p0)
+		{
+			if (id_setBody_Ljava_lang_String_ == IntPtr.Zero)
+				id_setBody_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setBody", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setBody_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setBody", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setMethod", "(Ljava/lang/String;)V", "GetSetMethod_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetMethod (string p0)
+		{
+			if (id_setMethod_Ljava_lang_String_ == IntPtr.Zero)
+				id_setMethod_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setMethod", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setMethod_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMethod", "(Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("setRequestProperty", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetRequestProperty_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetRequestProperty (string p0, string p1)
+		{
+			if (id_setRequestProperty_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setRequestProperty_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setRequestProperty", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setRequestProperty_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRequestProperty", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
 	}
 }
 
@@ -297,6 +385,67 @@ namespace Com.Rollbar.Android.Http
 		}
 #pragma warning restore 0169
 
+		[Register ("postJson", "(Ljava/lang/String;Lorg/json/JSONArray;ZLcom/rollbar/android/http/HttpResponseHandler;)V", "GetPostJson_Ljava_lang_String_Lorg_json_JSONArray_ZLcom_rollbar_android_http_HttpResponseHandler_Handler")]
+		public virtual unsafe void PostJson (string p0, global::Org.Json.JSONArray p1, bool p2, global::Com.Rollbar.Android.Http.IHttpResponseHandler p3)
+		{
+			if (id_postJson_Ljava_lang_String_Lorg_json_JSONArray_ZLcom_rollbar_android_http_HttpResponseHandler_ == IntPtr.Zero)
+				id_postJson_Ljava_lang_String_Lorg_json_JSONArray_ZLcom_rollbar_android_http_HttpResponseHandler_ = JNIEnv.GetMethodID (class_ref, "postJson", "(Ljava/lang/String;Lorg/json/JSONArray;ZLcom/rollbar/android/http/HttpResponseHandler;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_postJson_Ljava_lang_String_Lorg_json_JSONArray_ZLcom_rollbar_android_http_HttpResponseHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "postJson", "(Ljava/lang/String;Lorg/json/JSONArray;ZLcom/rollbar/android/http/HttpResponseHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("postJson", "(Ljava/lang/String;Lorg/json/JSONObject;ZLcom/rollbar/android/http/HttpResponseHandler;)V", "GetPostJson_Ljava_lang_String_Lorg_json_JSONObject_ZLcom_rollbar_android_http_HttpResponseHandler_Handler")]
+		public virtual unsafe void PostJson (string p0, global::Org.Json.JSONObject p1, bool p2, global::Com.Rollbar.Android.Http.IHttpResponseHandler p3)
+		{
+			if (id_postJson_Ljava_lang_String_Lorg_json_JSONObject_ZLcom_rollbar_android_http_HttpResponseHandler_ == IntPtr.Zero)
+				id_postJson_Ljava_lang_String_Lorg_json_JSONObject_ZLcom_rollbar_android_http_HttpResponseHandler_ = JNIEnv.GetMethodID (class_ref, "postJson", "(Ljava/lang/String;Lorg/json/JSONObject;ZLcom/rollbar/android/http/HttpResponseHandler;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_postJson_Ljava_lang_String_Lorg_json_JSONObject_ZLcom_rollbar_android_http_HttpResponseHandler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "postJson", "(Ljava/lang/String;Lorg/json/JSONObject;ZLcom/rollbar/android/http/HttpResponseHandler;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("retryRequest", "(Lcom/rollbar/android/http/HttpRequest;)V", "GetRetryRequest_Lcom_rollbar_android_http_HttpRequest_Handler")]
+		public virtual unsafe void RetryRequest (global::Com.Rollbar.Android.Http.HttpRequest p0)
+		{
+			if (id_retryRequest_Lcom_rollbar_android_http_HttpRequest_ == IntPtr.Zero)
+				id_retryRequest_Lcom_rollbar_android_http_HttpRequest_ = JNIEnv.GetMethodID (class_ref, "retryRequest", "(Lcom/rollbar/android/http/HttpRequest;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_retryRequest_Lcom_rollbar_android_http_HttpRequest_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "retryRequest", "(Lcom/rollbar/android/http/HttpRequest;)V"), __args);
+			} finally {
+			}
+		}
+
 	}
 }
 
@@ -321,6 +470,59 @@ namespace Com.Rollbar.Android.Http
 		}
 
 		protected HttpResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[Register (".ctor", "(Ljava/lang/String;)V", "")]
+		public unsafe HttpResponse (string p0)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				if (GetType () != typeof (HttpResponse)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(Ljava/lang/String;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_Ljava_lang_String_ == IntPtr.Zero)
+					id_ctor_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register (".ctor", "(ILjava/lang/String;)V", "")]
+		public unsafe HttpResponse (int p0, string p1)
+			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				if (GetType () != typeof (HttpResponse)) {
+					SetHandle (JNIEnv.StartCreateInstance (GetType (), "(ILjava/lang/String;)V", __args), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "(ILjava/lang/String;)V", __args);
+					return;
+				}
+
+				if (id_ctor_ILjava_lang_String_ == IntPtr.Zero)
+					id_ctor_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "<init>", "(ILjava/lang/String;)V");
+				SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_ILjava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_ILjava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static IntPtr id_ctor_Ljava_lang_String_;
 		static IntPtr id_ctor_ILjava_lang_String_;
@@ -533,6 +735,19 @@ namespace Com.Rollbar.Android.Http
 
 		IntPtr id_onFailure_Lcom_rollbar_android_http_HttpResponse_;
 
+		[Register ("onFailure", "(Lcom/rollbar/android/http/HttpResponse;)V", "GetOnFailure_Lcom_rollbar_android_http_HttpResponse_Handler")]
+		public unsafe void OnFailure (global::Com.Rollbar.Android.Http.HttpResponse p0)
+		{
+			if (id_onFailure_Lcom_rollbar_android_http_HttpResponse_ == IntPtr.Zero)
+				id_onFailure_Lcom_rollbar_android_http_HttpResponse_ = JNIEnv.GetMethodID (class_ref, "onFailure", "(Lcom/rollbar/android/http/HttpResponse;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onFailure_Lcom_rollbar_android_http_HttpResponse_, __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_onSuccess_Lcom_rollbar_android_http_HttpResponse_;
 #pragma warning disable 0169
 		static Delegate GetOnSuccess_Lcom_rollbar_android_http_HttpResponse_Handler ()
@@ -555,5 +770,18 @@ namespace Com.Rollbar.Android.Http
 #pragma warning restore 0169
 
 		IntPtr id_onSuccess_Lcom_rollbar_android_http_HttpResponse_;
+
+		[Register ("onSuccess", "(Lcom/rollbar/android/http/HttpResponse;)V", "GetOnSuccess_Lcom_rollbar_android_http_HttpResponse_Handler")]
+		public unsafe void OnSuccess (global::Com.Rollbar.Android.Http.HttpResponse p0)
+		{
+			if (id_onSuccess_Lcom_rollbar_android_http_HttpResponse_ == IntPtr.Zero)
+				id_onSuccess_Lcom_rollbar_android_http_HttpResponse_ = JNIEnv.GetMethodID (class_ref, "onSuccess", "(Lcom/rollbar/android/http/HttpResponse;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onSuccess_Lcom_rollbar_android_http_HttpResponse_, __args);
+			} finally {
+			}
+		}
 	}
 }

@@ -29,14 +29,15 @@ public class AlertDialog implements DialogInterface {
     public void show() {
         showing = true;
         context.addDialog(this);
-        System.out.println("[device] dialog (" + (theme == THEME_HOLO_DARK ? "dark" : "light") + ") " + title + ": " + message + " " + labels.values());
+        System.out.println("[device] " + this + ": " + message);
     }
 
     public void dismiss() { showing = false; }
-    public boolean isShowing() { return showing; }
-    public int getTheme() { return theme; }
-    public String getTitle() { return title; }
-    public String getButtonText(int which) { return labels.get(which); }
+
+    @Override
+    public String toString() {
+        return (showing ? "showing " : "dismissed ") + (theme == THEME_HOLO_DARK ? "dark" : "light") + " dialog '" + title + "' " + labels;
+    }
 
     public void click(int which) {
         dismiss();

@@ -13,9 +13,6 @@ public class Intent {
         this.data = data;
     }
 
-    public String getAction() { return action; }
-    public Uri getData() { return data; }
-
     @Override
     public String toString() { return "Intent { act=" + action + " dat=" + data + " }"; }
 }

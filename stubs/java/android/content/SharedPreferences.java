@@ -36,7 +36,6 @@ public class SharedPreferences {
         public Editor putInt(String key, int value) { values.setProperty(key, String.valueOf(value)); return this; }
         public Editor putBoolean(String key, boolean value) { values.setProperty(key, String.valueOf(value)); return this; }
         public Editor putString(String key, String value) { values.setProperty(key, value); return this; }
-        public Editor remove(String key) { values.remove(key); return this; }
         public Editor clear() { values.clear(); return this; }
 
         public boolean commit() {

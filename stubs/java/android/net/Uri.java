@@ -8,11 +8,6 @@ public class Uri {
 
     public static Uri parse(String uriString) { return new Uri(uriString); }
 
-    public String getScheme() {
-        int colon = text.indexOf(':');
-        return colon < 0 ? null : text.substring(0, colon);
-    }
-
     @Override
     public boolean equals(Object other) { return other instanceof Uri && text.equals(other.toString()); }
 

@@ -14,7 +14,6 @@ public final class Log {
         return line.length();
     }
 
-    public static int d(String tag, String msg) { return println('D', tag, msg); }
     public static int i(String tag, String msg) { return println('I', tag, msg); }
     public static int w(String tag, String msg) { return println('W', tag, msg); }
     public static int e(String tag, String msg) { return println('E', tag, msg); }

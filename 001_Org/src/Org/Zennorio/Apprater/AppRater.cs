@@ -18,8 +18,7 @@ namespace Org.Zennorio.Apprater {
 
 #pragma warning disable 0169
 		/// <summary>
-		/// These method IDs are declared but never assigned or read here, which is why warning 0169
-		/// is silenced.
+		/// Method IDs of the static members below, resolved on first use.
 		/// </summary>
 		static IntPtr id_setMarket_Lorg_zennorio_apprater_Market_;
 		static IntPtr id_app_launched_Landroid_content_Context_;
@@ -77,7 +76,7 @@ namespace Org.Zennorio.Apprater {
 		}
 
 		static IntPtr id_getMarket;
-		public static global::Org.Zennorio.Apprater.IMarket Market {
+		public static unsafe global::Org.Zennorio.Apprater.IMarket Market {
 			[global::Android.Runtime.RegisterAttribute ("getMarket", "()Lorg/zennorio/apprater/Market;", "GetGetMarketHandler")]
 			get {
 				// Method IDs stay valid while the class is loaded, so caching the first lookup
@@ -88,6 +87,17 @@ namespace Org.Zennorio.Apprater {
 					// The returned local reference is owned by the wrapper; a null Java result
 					// gives null here.
 					return global::Java.Lang.Object.GetObject<Org.Zennorio.Apprater.IMarket> (JNIEnv.CallStaticObjectMethod  (class_ref, id_getMarket), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[global::Android.Runtime.RegisterAttribute ("setMarket", "(Lorg/zennorio/apprater/Market;)V", "GetSetMarket_Lorg_zennorio_apprater_Market_Handler")]
+			set {
+				if (id_setMarket_Lorg_zennorio_apprater_Market_ == IntPtr.Zero)
+					id_setMarket_Lorg_zennorio_apprater_Market_ = JNIEnv.GetStaticMethodID (class_ref, "setMarket", "(Lorg/zennorio/apprater/Market;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+					JNIEnv.CallStaticVoidMethod  (class_ref, id_setMarket_Lorg_zennorio_apprater_Market_, __args);
 				} finally {
 				}
 			}
@@ -119,6 +129,155 @@ namespace Org.Zennorio.Apprater {
 
 				// Static call like SetDarkTheme; whichever of the two runs last decides the look.
 				JNIEnv.CallStaticVoidMethod  (class_ref, id_setLightTheme);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("app_launched", "(Landroid/content/Context;)V", "")]
+		public static unsafe void App_launched (global::Android.Content.Context p0)
+		{
+			if (id_app_launched_Landroid_content_Context_ == IntPtr.Zero)
+				id_app_launched_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "app_launched", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_app_launched_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("app_launched", "(Landroid/content/Context;II)V", "")]
+		public static unsafe void App_launched (global::Android.Content.Context p0, int p1, int p2)
+		{
+			if (id_app_launched_Landroid_content_Context_II == IntPtr.Zero)
+				id_app_launched_Landroid_content_Context_II = JNIEnv.GetStaticMethodID (class_ref, "app_launched", "(Landroid/content/Context;II)V");
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_app_launched_Landroid_content_Context_II, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("app_launched", "(Landroid/content/Context;IIII)V", "")]
+		public static unsafe void App_launched (global::Android.Content.Context p0, int p1, int p2, int p3, int p4)
+		{
+			if (id_app_launched_Landroid_content_Context_IIII == IntPtr.Zero)
+				id_app_launched_Landroid_content_Context_IIII = JNIEnv.GetStaticMethodID (class_ref, "app_launched", "(Landroid/content/Context;IIII)V");
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				__args [4] = new JValue (p4);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_app_launched_Landroid_content_Context_IIII, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("rateNow", "(Landroid/content/Context;)V", "")]
+		public static unsafe void RateNow (global::Android.Content.Context p0)
+		{
+			if (id_rateNow_Landroid_content_Context_ == IntPtr.Zero)
+				id_rateNow_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "rateNow", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_rateNow_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("resetData", "(Landroid/content/Context;)V", "")]
+		public static unsafe void ResetData (global::Android.Content.Context p0)
+		{
+			if (id_resetData_Landroid_content_Context_ == IntPtr.Zero)
+				id_resetData_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "resetData", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_resetData_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("setDontRemindButtonVisible", "(Z)V", "")]
+		public static unsafe void SetDontRemindButtonVisible (bool p0)
+		{
+			if (id_setDontRemindButtonVisible_Z == IntPtr.Zero)
+				id_setDontRemindButtonVisible_Z = JNIEnv.GetStaticMethodID (class_ref, "setDontRemindButtonVisible", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setDontRemindButtonVisible_Z, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("setNumDaysForRemindLater", "(I)V", "")]
+		public static unsafe void SetNumDaysForRemindLater (int p0)
+		{
+			if (id_setNumDaysForRemindLater_I == IntPtr.Zero)
+				id_setNumDaysForRemindLater_I = JNIEnv.GetStaticMethodID (class_ref, "setNumDaysForRemindLater", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setNumDaysForRemindLater_I, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("setNumLaunchesForRemindLater", "(I)V", "")]
+		public static unsafe void SetNumLaunchesForRemindLater (int p0)
+		{
+			if (id_setNumLaunchesForRemindLater_I == IntPtr.Zero)
+				id_setNumLaunchesForRemindLater_I = JNIEnv.GetStaticMethodID (class_ref, "setNumLaunchesForRemindLater", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setNumLaunchesForRemindLater_I, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("setVersionCodeCheckEnabled", "(Z)V", "")]
+		public static unsafe void SetVersionCodeCheckEnabled (bool p0)
+		{
+			if (id_setVersionCodeCheckEnabled_Z == IntPtr.Zero)
+				id_setVersionCodeCheckEnabled_Z = JNIEnv.GetStaticMethodID (class_ref, "setVersionCodeCheckEnabled", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setVersionCodeCheckEnabled_Z, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("setVersionNameCheckEnabled", "(Z)V", "")]
+		public static unsafe void SetVersionNameCheckEnabled (bool p0)
+		{
+			if (id_setVersionNameCheckEnabled_Z == IntPtr.Zero)
+				id_setVersionNameCheckEnabled_Z = JNIEnv.GetStaticMethodID (class_ref, "setVersionNameCheckEnabled", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_setVersionNameCheckEnabled_Z, __args);
+			} finally {
+			}
+		}
+
+		[global::Android.Runtime.RegisterAttribute ("showRateDialog", "(Landroid/content/Context;)V", "")]
+		public static unsafe void ShowRateDialog (global::Android.Content.Context p0)
+		{
+			if (id_showRateDialog_Landroid_content_Context_ == IntPtr.Zero)
+				id_showRateDialog_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "showRateDialog", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_showRateDialog_Landroid_content_Context_, __args);
 			} finally {
 			}
 		}

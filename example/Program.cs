@@ -1,6 +1,7 @@
 // The project's example: `apprater` and `rollbar` walk-throughs on the stand-in device's app.
 using System;
 using Android.App;
+using Com.Rollbar.Android;
 using Org.Zennorio.Apprater;
 
 var app = Application.Context;
@@ -19,6 +20,22 @@ case "apprater":
 	AppRater.RateNow (app);
 	AppRater.ResetData (app);
 	Console.WriteLine ("data reset: launches count from zero again");
+	return 0;
+case "rollbar":
+	using (var api = new RollbarApi ()) {
+		Rollbar.Init (app, "example-token", "example");
+		Rollbar.SetEndpoint (api.Endpoint);
+		Rollbar.SetPersonData ("42", "ada", "ada@example.org");
+		Rollbar.ReportMessage ("the example says hello");
+		try {
+			new Org.Json.JSONObject ("not json");
+		} catch (Java.Lang.Throwable e) {
+			Rollbar.ReportException (e, "reading the settings");
+		}
+		api.WaitFor ("reading the settings");
+		foreach (var item in api.Received)
+			Console.WriteLine ($"the API received: {item ["data"] ["level"]} {item ["data"] ["body"].ToJsonString ()}");
+	}
 	return 0;
 default:
 	Console.WriteLine ("usage: dotnet run --project example -- apprater|rollbar");

@@ -2,13 +2,13 @@
 package android.content;
 
 public interface DialogInterface {
-    int BUTTON_POSITIVE = -1;
-    int BUTTON_NEGATIVE = -2;
-    int BUTTON_NEUTRAL = -3;
+	int BUTTON_POSITIVE = -1;
+	int BUTTON_NEGATIVE = -2;
+	int BUTTON_NEUTRAL = -3;
 
-    void dismiss();
+	void dismiss();
 
-    interface OnClickListener {
-        void onClick(DialogInterface dialog, int which);
-    }
+	interface OnClickListener {
+		void onClick(DialogInterface dialog, int which);
+	}
 }

@@ -10,42 +10,42 @@ import java.io.Writer;
 import java.util.Properties;
 
 public class SharedPreferences {
-    private final File file;
-    private final Properties values = new Properties();
+	private final File file;
+	private final Properties values = new Properties();
 
-    SharedPreferences(File file) {
-        this.file = file;
-        if (file.exists()) {
-            try (Reader in = new FileReader(file)) {
-                values.load(in);
-            } catch (IOException e) {
-                throw new RuntimeException(e);
-            }
-        }
-    }
+	SharedPreferences(File file) {
+		this.file = file;
+		if (file.exists()) {
+			try (Reader in = new FileReader(file)) {
+				values.load(in);
+			} catch (IOException e) {
+				throw new RuntimeException(e);
+			}
+		}
+	}
 
-    public long getLong(String key, long defValue) { return values.containsKey(key) ? Long.parseLong(values.getProperty(key)) : defValue; }
-    public int getInt(String key, int defValue) { return values.containsKey(key) ? Integer.parseInt(values.getProperty(key)) : defValue; }
-    public boolean getBoolean(String key, boolean defValue) { return values.containsKey(key) ? Boolean.parseBoolean(values.getProperty(key)) : defValue; }
-    public String getString(String key, String defValue) { return values.getProperty(key, defValue); }
+	public long getLong(String key, long defValue) { return values.containsKey(key) ? Long.parseLong(values.getProperty(key)) : defValue; }
+	public int getInt(String key, int defValue) { return values.containsKey(key) ? Integer.parseInt(values.getProperty(key)) : defValue; }
+	public boolean getBoolean(String key, boolean defValue) { return values.containsKey(key) ? Boolean.parseBoolean(values.getProperty(key)) : defValue; }
+	public String getString(String key, String defValue) { return values.getProperty(key, defValue); }
 
-    public Editor edit() { return new Editor(); }
+	public Editor edit() { return new Editor(); }
 
-    public class Editor {
-        public Editor putLong(String key, long value) { values.setProperty(key, String.valueOf(value)); return this; }
-        public Editor putInt(String key, int value) { values.setProperty(key, String.valueOf(value)); return this; }
-        public Editor putBoolean(String key, boolean value) { values.setProperty(key, String.valueOf(value)); return this; }
-        public Editor putString(String key, String value) { values.setProperty(key, value); return this; }
-        public Editor clear() { values.clear(); return this; }
+	public class Editor {
+		public Editor putLong(String key, long value) { values.setProperty(key, String.valueOf(value)); return this; }
+		public Editor putInt(String key, int value) { values.setProperty(key, String.valueOf(value)); return this; }
+		public Editor putBoolean(String key, boolean value) { values.setProperty(key, String.valueOf(value)); return this; }
+		public Editor putString(String key, String value) { values.setProperty(key, value); return this; }
+		public Editor clear() { values.clear(); return this; }
 
-        public boolean commit() {
-            file.getParentFile().mkdirs();
-            try (Writer out = new FileWriter(file)) {
-                values.store(out, null);
-                return true;
-            } catch (IOException e) {
-                return false;
-            }
-        }
-    }
+		public boolean commit() {
+			file.getParentFile().mkdirs();
+			try (Writer out = new FileWriter(file)) {
+				values.store(out, null);
+				return true;
+			} catch (IOException e) {
+				return false;
+			}
+		}
+	}
 }

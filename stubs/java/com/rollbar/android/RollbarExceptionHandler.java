@@ -2,21 +2,21 @@
 package com.rollbar.android;
 
 public class RollbarExceptionHandler implements Thread.UncaughtExceptionHandler {
-    private final Notifier notifier;
-    private final Thread.UncaughtExceptionHandler previous;
+	private final Notifier notifier;
+	private final Thread.UncaughtExceptionHandler previous;
 
-    private RollbarExceptionHandler(Notifier notifier, Thread.UncaughtExceptionHandler previous) {
-        this.notifier = notifier;
-        this.previous = previous;
-    }
+	private RollbarExceptionHandler(Notifier notifier, Thread.UncaughtExceptionHandler previous) {
+		this.notifier = notifier;
+		this.previous = previous;
+	}
 
-    public static void register(Notifier notifier) {
-        Thread.setDefaultUncaughtExceptionHandler(new RollbarExceptionHandler(notifier, Thread.getDefaultUncaughtExceptionHandler()));
-    }
+	public static void register(Notifier notifier) {
+		Thread.setDefaultUncaughtExceptionHandler(new RollbarExceptionHandler(notifier, Thread.getDefaultUncaughtExceptionHandler()));
+	}
 
-    public void uncaughtException(Thread thread, Throwable throwable) {
-        notifier.uncaughtException(throwable);
-        if (previous != null)
-            previous.uncaughtException(thread, throwable);
-    }
+	public void uncaughtException(Thread thread, Throwable throwable) {
+		notifier.uncaughtException(throwable);
+		if (previous != null)
+			previous.uncaughtException(thread, throwable);
+	}
 }

@@ -5,7 +5,7 @@ import android.content.Context;
 import android.net.Uri;
 
 public class AmazonMarket implements Market {
-    public Uri getMarketURI(Context context) {
-        return Uri.parse("amzn://apps/android?p=" + context.getPackageName());
-    }
+	public Uri getMarketURI(Context context) {
+		return Uri.parse("amzn://apps/android?p=" + context.getPackageName());
+	}
 }

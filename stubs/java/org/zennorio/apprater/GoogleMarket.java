@@ -5,7 +5,7 @@ import android.content.Context;
 import android.net.Uri;
 
 public class GoogleMarket implements Market {
-    public Uri getMarketURI(Context context) {
-        return Uri.parse("market://details?id=" + context.getPackageName());
-    }
+	public Uri getMarketURI(Context context) {
+		return Uri.parse("market://details?id=" + context.getPackageName());
+	}
 }

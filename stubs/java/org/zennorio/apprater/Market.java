@@ -5,5 +5,5 @@ import android.content.Context;
 import android.net.Uri;
 
 public interface Market {
-    Uri getMarketURI(Context context);
+	Uri getMarketURI(Context context);
 }

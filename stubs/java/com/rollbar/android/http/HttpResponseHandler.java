@@ -2,6 +2,6 @@
 package com.rollbar.android.http;
 
 public interface HttpResponseHandler {
-    void onSuccess(HttpResponse response);
-    void onFailure(HttpResponse response);
+	void onSuccess(HttpResponse response);
+	void onFailure(HttpResponse response);
 }

@@ -18,6 +18,9 @@ case "apprater":
 	Console.WriteLine ("rate now through AmazonMarket:");
 	AppRater.Market = new AmazonMarket ();
 	AppRater.RateNow (app);
+	Console.WriteLine ("rate now through a store written in C#:");
+	AppRater.Market = new Store ();
+	AppRater.RateNow (app);
 	AppRater.ResetData (app);
 	Console.WriteLine ("data reset: launches count from zero again");
 	return 0;
@@ -40,4 +43,8 @@ case "rollbar":
 default:
 	Console.WriteLine ("usage: dotnet run --project example -- apprater|rollbar");
 	return 2;
+}
+
+class Store : Java.Lang.Object, IMarket {
+	public Android.Net.Uri GetMarketURI (Android.Content.Context context) => Android.Net.Uri.Parse ("https://store.example/apps/notes");
 }

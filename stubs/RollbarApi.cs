@@ -40,7 +40,8 @@ public sealed class RollbarApi : IDisposable {
 			} catch (Exception) {
 				return;
 			}
-			var (status, answer) = Take (new StreamReader (call.Request.InputStream).ReadToEnd ());
+			var (status, answer) = call.Request.HttpMethod != "POST" ? (405, "{\"err\":1,\"message\":\"POST items\"}")
+				: Take (new StreamReader (call.Request.InputStream).ReadToEnd ());
 			call.Response.StatusCode = status;
 			call.Response.ContentType = "application/json";
 			call.Response.OutputStream.Write (Encoding.UTF8.GetBytes (answer));

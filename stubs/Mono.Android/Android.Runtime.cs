@@ -295,29 +295,20 @@ namespace Android.Runtime {
 		static void V (int f, IntPtr o, IntPtr c, IntPtr id, JValue* a) { ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, JValue*, void>) F (f)) (Handle, o, c, id, a); Check (); }
 
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod) => L (36, jobject, jmethod, null);
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => L (36, jobject, jmethod, parms);
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod) => Z (39, jobject, jmethod, null);
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Z (39, jobject, jmethod, parms);
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => L (36, jobject, jmethod, parms);
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => Z (39, jobject, jmethod, parms);
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod) => I (51, jobject, jmethod, null);
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => I (51, jobject, jmethod, parms);
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod) => V (63, jobject, jmethod, null);
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => V (63, jobject, jmethod, parms);
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => L (66, jobject, jclass, jmethod, null);
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => L (66, jobject, jclass, jmethod, parms);
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => Z (69, jobject, jclass, jmethod, null);
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Z (69, jobject, jclass, jmethod, parms);
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => I (81, jobject, jclass, jmethod, null);
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => I (81, jobject, jclass, jmethod, parms);
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod) => V (93, jobject, jclass, jmethod, null);
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => V (93, jobject, jclass, jmethod, parms);
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod) => L (116, jclass, jmethod, null);
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => L (116, jclass, jmethod, parms);
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => I (51, jobject, jmethod, parms);
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms = null) => V (63, jobject, jmethod, parms);
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms = null) => L (66, jobject, jclass, jmethod, parms);
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms = null) => Z (69, jobject, jclass, jmethod, parms);
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms = null) => I (81, jobject, jclass, jmethod, parms);
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms = null) => V (93, jobject, jclass, jmethod, parms);
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms = null) => L (116, jclass, jmethod, parms);
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod) => Z (119, jclass, jmethod, null);
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Z (119, jclass, jmethod, parms);
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod) => I (131, jclass, jmethod, null);
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => I (131, jclass, jmethod, parms);
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod) => V (143, jclass, jmethod, null);
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => V (143, jclass, jmethod, parms);
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms = null) => Z (119, jclass, jmethod, parms);
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms = null) => I (131, jclass, jmethod, parms);
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms = null) => V (143, jclass, jmethod, parms);
 
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId) => StartCreateInstance (jclass, constructorId, null);
 

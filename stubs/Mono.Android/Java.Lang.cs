@@ -112,7 +112,7 @@ namespace Java.Lang {
 	}
 
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
-	public class Thread : Object, IRunnable {
+	public unsafe class Thread : Object, IRunnable {
 		static IntPtr class_handle;
 		static IntPtr class_ref => JNIEnv.FindClass ("java/lang/Thread", ref class_handle);
 

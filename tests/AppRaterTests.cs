@@ -34,27 +34,23 @@ public class AppRaterTests {
 	{
 		AppRater.SetNumDaysForRemindLater (0);
 		AppRater.SetNumLaunchesForRemindLater (2);
-		try {
-			var app = Device.NewApp ();
-			AppRater.App_launched (app, 0, 1);
-			Device.Tap (app, Later);
-			AppRater.App_launched (app, 0, 1);
-			Assert.StartsWith ("dismissed", Device.LastDialog (app));
+		var app = Device.NewApp ();
+		AppRater.App_launched (app, 0, 1);
+		Device.Tap (app, Later);
+		AppRater.App_launched (app, 0, 1);
+		Assert.StartsWith ("dismissed", Device.LastDialog (app));
+		foreach (int choice in new [] { NoThanks, Rate }) {
 			AppRater.App_launched (app, 0, 1);
 			Assert.StartsWith ("showing", Device.LastDialog (app));
-
-			foreach (int choice in new [] { NoThanks, Rate }) {
-				Device.Tap (app, choice);
-				for (int n = 0; n < 5; n++)
-					AppRater.App_launched (app, 0, 1);
-				Assert.StartsWith ("dismissed", Device.LastDialog (app));
-				app = Device.NewApp ();
+			Device.Tap (app, choice);
+			for (int n = 0; n < 3; n++)
 				AppRater.App_launched (app, 0, 1);
-			}
-		} finally {
-			AppRater.SetNumDaysForRemindLater (2);
-			AppRater.SetNumLaunchesForRemindLater (5);
+			Assert.StartsWith ("dismissed", Device.LastDialog (app));
+			Assert.Equal (choice == Rate, Device.LastActivity (app) != null);
+			app = Device.NewApp ();
 		}
+		AppRater.SetNumDaysForRemindLater (2);
+		AppRater.SetNumLaunchesForRemindLater (5);
 	}
 
 	[Fact]

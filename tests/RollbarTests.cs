@@ -9,21 +9,21 @@ public class RollbarTests {
 	public static readonly RollbarApi Api = new RollbarApi ();
 	public static readonly string Data = Device.NewDataDir ();
 	public static readonly List<string> EarlierHandlerSaw = new List<string> ();
-	static readonly Lazy<(bool, int)> before = new Lazy<(bool, int)> (() => {
+	static readonly Lazy<bool> initBefore = new Lazy<bool> (() => {
 		Rollbar.ReportMessage ("before init");
-		var seen = (Rollbar.IsInit, Api.Received.Length);
+		bool init = Rollbar.IsInit;
 		Java.Lang.Thread.DefaultUncaughtExceptionHandler = new EarlierHandler ();
 		Rollbar.Init (Device.NewApp (Data), "test-token", "test", true);
 		Rollbar.SetEndpoint (Api.Endpoint);
-		return seen;
+		return init;
 	});
 
 	class EarlierHandler : Java.Lang.Object, Java.Lang.Thread.IUncaughtExceptionHandler {
 		public void UncaughtException (Java.Lang.Thread t, Java.Lang.Throwable e) => EarlierHandlerSaw.Add (e.Message);
 	}
 
-	// Rollbar is started once for the process; what a report before that did is kept.
-	public static (bool, int) Start () => before.Value;
+	// Rollbar starts once for the process, after a report made before it; Start tells whether it had started then.
+	public static bool Start () => initBefore.Value;
 
 	public static string Marker () => Guid.NewGuid ().ToString ("N");
 
@@ -34,13 +34,14 @@ public class RollbarTests {
 	[Fact]
 	public void Init_starts_Rollbar_once_and_nothing_is_sent_before ()
 	{
-		Assert.Equal ((false, 0), Start ());
+		Assert.False (Start ());
 		Assert.True (Rollbar.IsInit);
 		Rollbar.Init (Device.NewApp (), "other-token", "other");
 		string m = Marker ();
 		Rollbar.ReportMessage (m);
 		Assert.Equal ("test-token", (string) Api.WaitFor (m) ["access_token"]);
 		Assert.Equal ("test", (string) Data_ (m) ["environment"]);
+		Assert.Null (Api.WaitFor ("before init", 0));
 	}
 
 	[Fact]

@@ -10,40 +10,31 @@ public class AlertDialog implements DialogInterface {
 	public static final int THEME_HOLO_DARK = 2;
 	public static final int THEME_HOLO_LIGHT = 3;
 
-	private final Context context;
-	private final int theme;
-	private final String title, message;
-	private final Map<Integer, String> labels;
-	private final Map<Integer, OnClickListener> listeners;
+	private final Builder b;
 	private boolean showing;
 
-	private AlertDialog(Builder b) {
-		context = b.context;
-		theme = b.theme;
-		title = b.title;
-		message = b.message;
-		labels = b.labels;
-		listeners = b.listeners;
+	private AlertDialog(Builder builder) {
+		b = builder;
 	}
 
 	public void show() {
 		showing = true;
-		context.addDialog(this);
-		System.out.println("[device] " + this + ": " + message);
+		b.context.addDialog(this);
+		System.out.println("[device] " + this + ": " + b.message);
 	}
 
 	public void dismiss() { showing = false; }
 
-	@Override
-	public String toString() {
-		return (showing ? "showing " : "dismissed ") + (theme == THEME_HOLO_DARK ? "dark" : "light") + " dialog '" + title + "' " + labels;
-	}
-
 	public void click(int which) {
 		dismiss();
-		OnClickListener listener = listeners.get(which);
+		OnClickListener listener = b.listeners.get(which);
 		if (listener != null)
 			listener.onClick(this, which);
+	}
+
+	@Override
+	public String toString() {
+		return (showing ? "showing " : "dismissed ") + (b.theme == THEME_HOLO_DARK ? "dark" : "light") + " dialog '" + b.title + "' " + b.labels;
 	}
 
 	public static class Builder {

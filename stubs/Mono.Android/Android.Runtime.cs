@@ -246,10 +246,12 @@ namespace Android.Runtime {
 		public static IntPtr ToLocalJniHandle (IJavaObject value) =>
 			value == null ? IntPtr.Zero : ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) F (25)) (Handle, value.Handle);
 
+		static string ClassName (IntPtr kls) => GetString (CallObject (kls, "getName", "()Ljava/lang/String;"), JniHandleOwnership.TransferLocalRef);
+
 		public static string GetClassNameFromInstance (IntPtr jobject)
 		{
 			IntPtr kls = GetObjectClass (jobject);
-			string name = GetString (CallObject (kls, "getName", "()Ljava/lang/String;"), JniHandleOwnership.TransferLocalRef);
+			string name = ClassName (kls);
 			DeleteLocalRef (kls);
 			return name;
 		}
@@ -433,7 +435,7 @@ namespace Android.Runtime {
 		static Type ManagedType (IntPtr handle, Type wanted)
 		{
 			for (IntPtr kls = GetObjectClass (handle); kls != IntPtr.Zero; ) {
-				Type type = TypeManager.GetJavaToManagedType (GetString (CallObject (kls, "getName", "()Ljava/lang/String;"), JniHandleOwnership.TransferLocalRef).Replace ('.', '/'));
+				Type type = TypeManager.GetJavaToManagedType (ClassName (kls).Replace ('.', '/'));
 				IntPtr super = GetSuperclass (kls);
 				DeleteLocalRef (kls);
 				kls = super;

@@ -384,14 +384,16 @@ namespace Android.Runtime {
 			return r;
 		}
 
+		static IntPtr system_class, id_identityHashCode;
+
 		static int Identity (IntPtr jobject)
 		{
-			IntPtr kls = FindClass ("java/lang/System");
+			IntPtr kls = FindClass ("java/lang/System", ref system_class);
+			if (id_identityHashCode == IntPtr.Zero)
+				id_identityHashCode = GetStaticMethodID (kls, "identityHashCode", "(Ljava/lang/Object;)I");
 			JValue* args = stackalloc JValue [1];
 			args [0] = new JValue (jobject);
-			int r = CallStaticIntMethod (kls, GetStaticMethodID (kls, "identityHashCode", "(Ljava/lang/Object;)I"), args);
-			DeleteGlobalRef (kls);
-			return r;
+			return CallStaticIntMethod (kls, id_identityHashCode, args);
 		}
 
 		internal static IntPtr Adopt (IJavaObject peer, IntPtr handle, JniHandleOwnership transfer)

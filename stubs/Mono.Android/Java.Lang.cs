@@ -304,12 +304,16 @@ namespace Java.Interop {
 		// The assemblies' own package registrations first, then the [Register] names of the loaded binding assemblies.
 		internal static Type GetJavaToManagedType (string javaType)
 		{
-			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ().Where (a => a == typeof (TypeManager).Assembly || a.GetReferencedAssemblies ().Any (r => r.Name == "Mono.Android"))) {
-				bool added;
-				lock (registered)
-					added = registered.TryAdd (asm, asm.GetTypes ().Where (t => t.IsClass && t.GetCustomAttribute<RegisterAttribute> (false) != null)
-						.GroupBy (t => t.GetCustomAttribute<RegisterAttribute> (false).Name).ToDictionary (g => g.Key, g => g.First ()));
-				if (added)
+			foreach (var asm in AppDomain.CurrentDomain.GetAssemblies ()) {
+				bool binding;
+				lock (registered) {
+					if (registered.ContainsKey (asm))
+						continue;
+					binding = asm == typeof (TypeManager).Assembly || asm.GetReferencedAssemblies ().Any (r => r.Name == "Mono.Android");
+					registered [asm] = !binding ? new Dictionary<string, Type> () : asm.GetTypes ().Where (t => t.IsClass && t.GetCustomAttribute<RegisterAttribute> (false) != null)
+						.GroupBy (t => t.GetCustomAttribute<RegisterAttribute> (false).Name).ToDictionary (g => g.Key, g => g.First ());
+				}
+				if (binding)
 					asm.GetType ("Java.Interop.__TypeRegistrations")?.GetMethod ("RegisterPackages")?.Invoke (null, null);
 			}
 			Converter<string, Type> lookup;

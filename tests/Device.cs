@@ -42,7 +42,7 @@ static class Device {
 	public static void Backdate (string data, int days)
 	{
 		string file = Path.Combine (data, "shared_prefs", "apprater.properties");
-		File.WriteAllLines (file, File.ReadAllLines (file).Select (l => !l.StartsWith ("date_firstlaunch=") ? l
-			: "date_firstlaunch=" + (long.Parse (l.Substring (17)) - days * 86400000L)));
+		File.WriteAllLines (file, File.ReadAllLines (file).Select (l => !l.StartsWith ("counted_from=") ? l
+			: "counted_from=" + (long.Parse (l.Substring (13)) - days * 86400000L)));
 	}
 }

@@ -16,7 +16,7 @@ public class Rollbar {
 
 	public static synchronized void init(Context context, String accessToken, String environment, boolean registerExceptionHandler) {
 		if (isInit()) {
-			Log.w(TAG, "Rollbar.init() called when it was already initialized.");
+			Log.w(TAG, "Rollbar is running already; this init is ignored.");
 			return;
 		}
 		notifier = new Notifier(context, accessToken, environment, registerExceptionHandler);
@@ -29,7 +29,7 @@ public class Rollbar {
 
 	private static Notifier notifier() {
 		if (!isInit())
-			Log.e(TAG, "Rollbar not initialized with an access token!");
+			Log.e(TAG, "Rollbar has no notifier yet: call init before this.");
 		return notifier;
 	}
 

@@ -9,7 +9,7 @@ import android.content.SharedPreferences;
 
 public class AppRater {
 	private static final String PREFS = "apprater";
-	private static final int DAYS_UNTIL_PROMPT = 3, LAUNCHES_UNTIL_PROMPT = 7;
+	private static final int DEFAULT_DAYS = 3, DEFAULT_LAUNCHES = 7;
 	private static final long DAY = 24L * 60 * 60 * 1000;
 
 	private static int daysForRemind = 2, launchesForRemind = 5;
@@ -28,7 +28,7 @@ public class AppRater {
 	public static void setVersionNameCheckEnabled(boolean enabled) { versionNameCheck = enabled; }
 
 	public static void app_launched(Context context) {
-		app_launched(context, DAYS_UNTIL_PROMPT, LAUNCHES_UNTIL_PROMPT);
+		app_launched(context, DEFAULT_DAYS, DEFAULT_LAUNCHES);
 	}
 
 	public static void app_launched(Context context, int daysUntilPrompt, int launchesUntilPrompt) {
@@ -46,15 +46,15 @@ public class AppRater {
 			editor = prefs.edit();
 		}
 		editor.putInt("versioncode", info.getApplicationVersionCode()).putString("versionname", info.getApplicationVersionName());
-		if (prefs.getBoolean("dontshowagain", false))
+		if (prefs.getBoolean("never_ask", false))
 			return;
 
-		long launches = prefs.getLong("launch_count", 0) + 1;
+		long launches = prefs.getLong("launches", 0) + 1;
 		long now = System.currentTimeMillis();
-		long first = prefs.getLong("date_firstlaunch", 0);
+		long first = prefs.getLong("counted_from", 0);
 		if (first == 0)
-			editor.putLong("date_firstlaunch", first = now);
-		editor.putLong("launch_count", launches).commit();
+			editor.putLong("counted_from", first = now);
+		editor.putLong("launches", launches).commit();
 
 		boolean reminded = prefs.getBoolean("remindlater", false);
 		int days = reminded ? daysForRemind : daysUntilPrompt;
@@ -75,23 +75,23 @@ public class AppRater {
 		final String name = ApplicationRatingInfo.createApplicationInfo(context).getApplicationName();
 		AlertDialog.Builder builder = new AlertDialog.Builder(context, theme)
 				.setTitle("Rate " + name)
-				.setMessage("If you enjoy using " + name + ", please take a moment to rate it. Thanks for your support!")
+				.setMessage("Do you like " + name + "? A rating in the store tells us how we are doing.")
 				.setPositiveButton("Rate " + name, new DialogInterface.OnClickListener() {
 					public void onClick(DialogInterface dialog, int which) {
 						rateNow(context);
-						context.getSharedPreferences(PREFS, 0).edit().putBoolean("dontshowagain", true).commit();
+						context.getSharedPreferences(PREFS, 0).edit().putBoolean("never_ask", true).commit();
 					}
 				})
 				.setNeutralButton("Remind me later", new DialogInterface.OnClickListener() {
 					public void onClick(DialogInterface dialog, int which) {
 						context.getSharedPreferences(PREFS, 0).edit().putBoolean("remindlater", true)
-								.putLong("launch_count", 0).putLong("date_firstlaunch", System.currentTimeMillis()).commit();
+								.putLong("launches", 0).putLong("counted_from", System.currentTimeMillis()).commit();
 					}
 				});
 		if (dontRemindButtonVisible) {
 			builder.setNegativeButton("No, thanks", new DialogInterface.OnClickListener() {
 				public void onClick(DialogInterface dialog, int which) {
-					context.getSharedPreferences(PREFS, 0).edit().putBoolean("dontshowagain", true).commit();
+					context.getSharedPreferences(PREFS, 0).edit().putBoolean("never_ask", true).commit();
 				}
 			});
 		}

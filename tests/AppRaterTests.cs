@@ -58,6 +58,7 @@ public class AppRaterTests {
 	{
 		string data = Device.NewDataDir ();
 		AppRater.SetVersionCodeCheckEnabled (true);
+		AppRater.SetVersionNameCheckEnabled (true);
 		try {
 			AppRater.App_launched (Device.NewApp (data, 42), 0, 3);
 			AppRater.App_launched (Device.NewApp (data, 42), 0, 3);
@@ -67,8 +68,12 @@ public class AppRaterTests {
 			Assert.Null (Device.LastDialog (update));
 			AppRater.App_launched (update, 0, 3);
 			Assert.StartsWith ("showing", Device.LastDialog (update));
+			var unnamed = new Context ("org.example.notes", "Notes", 1, null, Device.NewDataDir ());
+			AppRater.App_launched (unnamed, 0, 1);
+			Assert.StartsWith ("showing", Device.LastDialog (unnamed));
 		} finally {
 			AppRater.SetVersionCodeCheckEnabled (false);
+			AppRater.SetVersionNameCheckEnabled (false);
 		}
 	}
 

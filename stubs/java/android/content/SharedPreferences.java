@@ -2,11 +2,11 @@
 package android.content;
 
 import java.io.File;
-import java.io.FileReader;
-import java.io.FileWriter;
+import java.io.FileInputStream;
+import java.io.FileOutputStream;
 import java.io.IOException;
-import java.io.Reader;
-import java.io.Writer;
+import java.io.InputStream;
+import java.io.OutputStream;
 import java.util.Properties;
 
 public class SharedPreferences {
@@ -16,7 +16,7 @@ public class SharedPreferences {
 	SharedPreferences(File file) {
 		this.file = file;
 		if (file.exists()) {
-			try (Reader in = new FileReader(file)) {
+			try (InputStream in = new FileInputStream(file)) {
 				values.load(in);
 			} catch (IOException e) {
 				throw new RuntimeException(e);
@@ -35,12 +35,12 @@ public class SharedPreferences {
 		public Editor putLong(String key, long value) { values.setProperty(key, String.valueOf(value)); return this; }
 		public Editor putInt(String key, int value) { values.setProperty(key, String.valueOf(value)); return this; }
 		public Editor putBoolean(String key, boolean value) { values.setProperty(key, String.valueOf(value)); return this; }
-		public Editor putString(String key, String value) { values.setProperty(key, value); return this; }
+		public Editor putString(String key, String value) { if (value == null) values.remove(key); else values.setProperty(key, value); return this; }
 		public Editor clear() { values.clear(); return this; }
 
 		public boolean commit() {
 			file.getParentFile().mkdirs();
-			try (Writer out = new FileWriter(file)) {
+			try (OutputStream out = new FileOutputStream(file)) {
 				values.store(out, null);
 				return true;
 			} catch (IOException e) {

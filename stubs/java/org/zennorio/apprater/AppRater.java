@@ -6,6 +6,7 @@ import android.content.Context;
 import android.content.DialogInterface;
 import android.content.Intent;
 import android.content.SharedPreferences;
+import java.util.Objects;
 
 public class AppRater {
 	private static final String PREFS = "apprater";
@@ -40,7 +41,7 @@ public class AppRater {
 		SharedPreferences.Editor editor = prefs.edit();
 		ApplicationRatingInfo info = ApplicationRatingInfo.createApplicationInfo(context);
 		if ((versionCodeCheck && prefs.getInt("versioncode", info.getApplicationVersionCode()) != info.getApplicationVersionCode())
-				|| (versionNameCheck && !prefs.getString("versionname", info.getApplicationVersionName()).equals(info.getApplicationVersionName()))) {
+				|| (versionNameCheck && !Objects.equals(prefs.getString("versionname", info.getApplicationVersionName()), info.getApplicationVersionName()))) {
 			editor.clear().commit();
 			prefs = context.getSharedPreferences(PREFS, 0);
 			editor = prefs.edit();

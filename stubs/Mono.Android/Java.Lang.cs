@@ -79,10 +79,6 @@ namespace Java.Lang {
 			this.handle = JNIEnv.Adopt (this, handle, transfer);
 		}
 
-		public Throwable (string message) : this (JNIEnv.NewObject ("java/lang/Throwable", message), JniHandleOwnership.TransferLocalRef)
-		{
-		}
-
 		public override string Message =>
 			JNIEnv.GetString (JNIEnv.CallObject (handle, "getMessage", "()Ljava/lang/String;"), JniHandleOwnership.TransferLocalRef);
 
@@ -144,10 +140,6 @@ namespace Java.Lang {
 		public void Join () => JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (class_ref, "join", "()V"));
 
 		public static unsafe IUncaughtExceptionHandler DefaultUncaughtExceptionHandler {
-			get {
-				IntPtr id = JNIEnv.GetStaticMethodID (class_ref, "getDefaultUncaughtExceptionHandler", "()Ljava/lang/Thread$UncaughtExceptionHandler;");
-				return GetObject<IUncaughtExceptionHandler> (JNIEnv.CallStaticObjectMethod (class_ref, id), JniHandleOwnership.TransferLocalRef);
-			}
 			set {
 				JValue* args = stackalloc JValue [1];
 				args [0] = new JValue (value);

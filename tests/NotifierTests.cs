@@ -78,13 +78,15 @@ public class NotifierTests {
 	public void A_Notifier_and_a_RollbarThread_made_directly_deliver_their_items ()
 	{
 		var notifier = NewNotifier ();
-		string[] m = { RollbarTests.Marker (), RollbarTests.Marker (), RollbarTests.Marker () };
+		string[] m = { RollbarTests.Marker (), RollbarTests.Marker (), RollbarTests.Marker (), RollbarTests.Marker () };
+		notifier.WriteItems (Items ($"\"access_token\":\"t\",\"marker\":\"{m [3]}\""));
 		var thread = new RollbarThread (notifier);
 		thread.Start ();
 		thread.QueueItem (new JSONObject ($"{{\"access_token\":\"t\",\"marker\":\"{m [0]}\"}}"));
 		notifier.ReportMessage (m [1], "info");
 		Assert.NotNull (RollbarTests.Api.WaitFor (m [0]));
 		Assert.Equal ("direct-token", (string) RollbarTests.Api.WaitFor (m [1]) ["access_token"]);
+		Assert.Single (RollbarTests.Api.Received, i => i.ToJsonString ().Contains (m [3]));
 		RollbarExceptionHandler.Register (notifier);
 		notifier.SetSendOnUncaughtException (true);
 		CrashAThread (m [2]);

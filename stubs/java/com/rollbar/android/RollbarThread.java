@@ -41,11 +41,13 @@ public class RollbarThread extends Thread {
 					batch.put(item);
 				queue.clear();
 			}
-			for (File file : notifier.storedItems()) {
-				try {
-					notifier.postItems(new JSONArray(new String(Files.readAllBytes(file.toPath()), StandardCharsets.UTF_8)), file);
-				} catch (Exception e) {
-					Log.e(Rollbar.TAG, "Unable to read the stored items " + file + ": " + e);
+			synchronized (notifier) {
+				for (File file : notifier.storedItems()) {
+					try {
+						notifier.postItems(new JSONArray(new String(Files.readAllBytes(file.toPath()), StandardCharsets.UTF_8)), file);
+					} catch (Exception e) {
+						Log.e(Rollbar.TAG, "Unable to read the stored items " + file + ": " + e);
+					}
 				}
 			}
 			notifier.postItems(batch, null);

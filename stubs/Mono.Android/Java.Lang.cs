@@ -218,7 +218,6 @@ namespace Android.Content {
 	public class Context : Java.Lang.Object {
 		public Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		// The stand-in device's app: its package, label, version, and data folder.
 		public unsafe Context (string packageName, string label, int versionCode, string versionName, string dataDir)
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -261,7 +260,6 @@ namespace Android.App {
 	public class Application {
 		static Android.Content.Context context;
 
-		// The running app is the entry assembly: its name gives the package and label, its version the app's version.
 		public static Android.Content.Context Context {
 			get {
 				lock (typeof (Application)) {

@@ -9,11 +9,5 @@ public class Uri {
 	public static Uri parse(String uriString) { return new Uri(uriString); }
 
 	@Override
-	public boolean equals(Object other) { return other instanceof Uri && text.equals(other.toString()); }
-
-	@Override
-	public int hashCode() { return text.hashCode(); }
-
-	@Override
 	public String toString() { return text; }
 }

@@ -22,9 +22,9 @@ public class NotifierTests {
 	static string Stored () =>
 		string.Concat (Directory.GetFiles (Path.Combine (RollbarTests.Data, "cache", "rollbar-items")).Select (File.ReadAllText));
 
-	static Notifier NewNotifier ()
+	static Notifier NewNotifier (string data = null)
 	{
-		var notifier = new Notifier (Device.NewApp (), "direct-token", "test", false);
+		var notifier = new Notifier (Device.NewApp (data), "direct-token", "test", false);
 		notifier.SetEndpoint (RollbarTests.Api.Endpoint);
 		return notifier;
 	}
@@ -77,14 +77,17 @@ public class NotifierTests {
 	[Fact]
 	public void A_Notifier_and_a_RollbarThread_made_directly_deliver_their_items ()
 	{
-		var notifier = NewNotifier ();
-		string[] m = { RollbarTests.Marker (), RollbarTests.Marker (), RollbarTests.Marker (), RollbarTests.Marker () };
+		string data = Device.NewDataDir ();
+		var notifier = NewNotifier (data);
+		var m = Enumerable.Range (0, 5).Select (_ => RollbarTests.Marker ()).ToArray ();
 		notifier.WriteItems (Items ($"\"access_token\":\"t\",\"marker\":\"{m [3]}\""));
 		var thread = new RollbarThread (notifier);
 		thread.Start ();
 		thread.QueueItem (new JSONObject ($"{{\"access_token\":\"t\",\"marker\":\"{m [0]}\"}}"));
 		notifier.ReportMessage (m [1], "info");
+		NewNotifier (data).ReportMessage (m [4], "info");
 		Assert.NotNull (RollbarTests.Api.WaitFor (m [0]));
+		Assert.NotNull (RollbarTests.Api.WaitFor (m [4]));
 		Assert.Equal ("direct-token", (string) RollbarTests.Api.WaitFor (m [1]) ["access_token"]);
 		Assert.Single (RollbarTests.Api.Received, i => i.ToJsonString ().Contains (m [3]));
 		RollbarExceptionHandler.Register (notifier);

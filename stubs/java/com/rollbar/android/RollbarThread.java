@@ -41,7 +41,7 @@ public class RollbarThread extends Thread {
 					batch.put(item);
 				queue.clear();
 			}
-			synchronized (notifier) {
+			synchronized (Notifier.class) {
 				for (File file : notifier.storedItems()) {
 					try {
 						notifier.postItems(new JSONArray(new String(Files.readAllBytes(file.toPath()), StandardCharsets.UTF_8)), file);

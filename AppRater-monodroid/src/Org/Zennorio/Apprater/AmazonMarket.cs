@@ -77,8 +77,7 @@ namespace Org.Zennorio.Apprater {
 		{
 			Org.Zennorio.Apprater.AmazonMarket __this = global::Java.Lang.Object.GetObject<Org.Zennorio.Apprater.AmazonMarket> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Android.Content.Context p0 = global::Java.Lang.Object.GetObject<Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetMarketURI (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetMarketURI (p0));
 		}
 #pragma warning restore 0169
 		static IntPtr id_getMarketURI_Landroid_content_Context_;

@@ -50,7 +50,7 @@ namespace Org.Zennorio.Apprater {
 		{
 			// The object's actual class is kept as a global reference, since a local one would
 			// become invalid after this call returns.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			this.class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// The local reference is freed now that the global one keeps the class alive.
 			JNIEnv.DeleteLocalRef (local_ref);
@@ -83,8 +83,7 @@ namespace Org.Zennorio.Apprater {
 		{
 			Org.Zennorio.Apprater.IMarket __this = global::Java.Lang.Object.GetObject<Org.Zennorio.Apprater.IMarket> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Android.Content.Context p0 = global::Java.Lang.Object.GetObject<Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.GetMarketURI (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.GetMarketURI (p0));
 		}
 #pragma warning restore 0169
 		/// <summary>
@@ -100,7 +99,7 @@ namespace Org.Zennorio.Apprater {
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallObjectMethod  (((global::Java.Lang.Object) this).Handle, id_getMarketURI_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Net.Uri> (JNIEnv.CallObjectMethod  (Handle, id_getMarketURI_Landroid_content_Context_, __args), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}

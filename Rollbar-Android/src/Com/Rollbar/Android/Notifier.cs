@@ -633,8 +633,7 @@ namespace Com.Rollbar.Android {
 			global::Org.Json.JSONArray p0 = global::Java.Lang.Object.GetObject<global::Org.Json.JSONArray> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle creates a fresh local reference that Java owns once this callback
 			// returns.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.WriteItems (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.WriteItems (p0));
 		}
 #pragma warning restore 0169
 

@@ -17,7 +17,7 @@ namespace Com.Rollbar.Android {
 		/// side's TAG unchanged.
 		/// </summary>
 		[Register ("TAG")]
-		public const string Tag = (string) "Rollbar";
+		public const string Tag = "Rollbar";
 
 		internal static IntPtr java_class_handle;
 		static IntPtr id_ctor;
@@ -67,8 +67,7 @@ namespace Com.Rollbar.Android {
 				if (id_isInit == IntPtr.Zero)
 					id_isInit = JNIEnv.GetStaticMethodID (class_ref, "isInit", "()Z");
 				try {
-					bool __rsval = JNIEnv.CallStaticBooleanMethod  (class_ref, id_isInit);
-					return __rsval;
+					return JNIEnv.CallStaticBooleanMethod  (class_ref, id_isInit);
 				} finally {
 				}
 			}

@@ -126,7 +126,7 @@ namespace Com.Rollbar.Android.Http
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onFailure_Lcom_rollbar_android_http_HttpResponse_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_onFailure_Lcom_rollbar_android_http_HttpResponse_, __args);
 			} finally {
 			}
 		}
@@ -162,7 +162,7 @@ namespace Com.Rollbar.Android.Http
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onSuccess_Lcom_rollbar_android_http_HttpResponse_, __args);
+				JNIEnv.CallVoidMethod  (Handle, id_onSuccess_Lcom_rollbar_android_http_HttpResponse_, __args);
 			} finally {
 			}
 		}

@@ -11,7 +11,7 @@ namespace Com.Rollbar.Android.Http
 		/// changes, this value and every assembly that uses it must be rebuilt to match.
 		/// </summary>
 		[Register ("MAX_RETRIES")]
-		public const int MaxRetries = (int) 5;
+		public const int MaxRetries = 5;
 
 		internal static IntPtr java_class_handle;
 		internal static IntPtr class_ref {
